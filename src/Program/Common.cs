@@ -3,7 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
-using Program.UI;
+using UI;
 using System.IO;
 
 namespace Program

@@ -39,6 +39,12 @@ namespace Program
         //--------------------------------------------------------------
         // Initialisation and deinitialisation
         //--------------------------------------------------------------
+        [STAThread]
+        static void Main()
+        {
+            Application.Run( new MainForm() );
+        }
+
         protected override void Dispose( bool disposing )
         {
             if( disposing && components != null )

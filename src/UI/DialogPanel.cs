@@ -33,14 +33,7 @@ namespace UI
 
             detailScrollPanel.Paint(g);
 
-            if (Program.Common.Instance.headerHeight > 0)
-            {
-                // Header
-                g.FillRectangle(Program.Common.Instance.BackBrush, 0, 0, Rectangle.Width, Program.Common.Instance.headerHeight);
-                g.DrawString(Text, Program.Common.Instance.Font, Program.Common.Instance.HighBrush, 8 * ScreenFactor, 5 * ScreenFactor);
-                // The separator is drawn on the last header row, headerHeight − 1.
-                g.DrawLine(Program.Common.Instance.Pen, 0, Program.Common.Instance.headerHeight - 1, Rectangle.Width, Program.Common.Instance.headerHeight - 1);
-            }
+            PaintHeader(g);
         }
 
         public override void MouseDown(Point p)
