@@ -538,6 +538,9 @@ namespace Program
             // Create a new teams navigation form
             Teams teams = new Teams();
 
+            // Register for the Selected event of the Teams list
+            teams.Selected += new EventHandler( navigateToTeam );
+
             // Add it 
             dialogStack.Add( teams );
             setFormMenuItems();
