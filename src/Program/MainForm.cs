@@ -181,6 +181,11 @@ namespace Program
             // Let the dialog on top, draw itself in the paintGraphics buffer
             dialogStack[dialogStack.Count - 1].Paint( Common.Instance.PaintGraphics );
 
+            // Dialogs that look their title up when painted (Settings, MainDialog) show a
+            // language change in the window title at once.
+            if( !Common.Instance.TouchDevice && Text != dialogStack[dialogStack.Count - 1].Text )
+                Text = dialogStack[dialogStack.Count - 1].Text;
+
             // Get the size of the control
             Rectangle rect = Common.Instance.ClientRectangle;
             
