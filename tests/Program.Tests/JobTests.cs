@@ -227,18 +227,19 @@ namespace Program.Tests
             start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             using (Process app = Process.Start(start))
             {
-                string window = Xdotool("search --sync --name \"^Le Tour 2010$\"");
+                string window = WaitFor("search --name \"^Le Tour 2010$\"", found => found != "");
+                Assert.NotEqual("", window);
                 try
                 {
                     // The first entry is today's stage.
                     Xdotool("key --window " + window + " Down Return");
-                    Assert.Equal("7. Tournus > St. des Rousses", TitleOf(window, "7. Tournus > St. des Rousses"));
+                    Assert.Equal("7. Tournus > St. des Rousses", WaitFor("getwindowname " + window, title => title == "7. Tournus > St. des Rousses"));
 
                     // Back, then Stages: Enter opens the row that the list starts on.
                     Xdotool("key --window " + window + " BackSpace Down Return");
-                    Assert.Equal("Stages Le Tour 2010", TitleOf(window, "Stages Le Tour 2010"));
+                    Assert.Equal("Stages Le Tour 2010", WaitFor("getwindowname " + window, title => title == "Stages Le Tour 2010"));
                     Xdotool("key --window " + window + " Return");
-                    Assert.Equal("7. Tournus > St. des Rousses", TitleOf(window, "7. Tournus > St. des Rousses"));
+                    Assert.Equal("7. Tournus > St. des Rousses", WaitFor("getwindowname " + window, title => title == "7. Tournus > St. des Rousses"));
                 }
                 finally
                 {
@@ -262,17 +263,17 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// The window's title once it is the one expected, or after ten seconds.
+        /// What xdotool answers once done accepts it, or after ten seconds.
         /// </summary>
-        private static string TitleOf(string window, string expected)
+        private static string WaitFor(string arguments, Func<string, bool> done)
         {
-            string title = "";
-            for (int i = 0; i < 50 && title != expected; i++)
+            string output = "";
+            for (int i = 0; i < 50 && !done(output); i++)
             {
                 Thread.Sleep(200);
-                title = Xdotool("getwindowname " + window);
+                output = Xdotool(arguments);
             }
-            return title;
+            return output;
         }
 
         [Fact]
