@@ -130,15 +130,12 @@ namespace UI
 
             int dx = p.X - downPoint.X;
             int dy = p.Y - downPoint.Y;
-            if (!dragging && Math.Abs(dx) > 5 * TapDistance && Math.Abs(dx) > Math.Abs(dy))
-                HorizontalGesture = -Math.Sign(dx);
+            if (dragging) return;
 
-            if (!dragging)
-            {
-                motionSpeed = 0;
-                if (Math.Abs(dx) <= TapDistance && Math.Abs(dy) <= TapDistance)
-                    Tap(p);
-            }
+            if (Math.Abs(dx) > 5 * TapDistance && Math.Abs(dx) > Math.Abs(dy))
+                HorizontalGesture = -Math.Sign(dx);
+            else if (Math.Abs(dx) <= TapDistance && Math.Abs(dy) <= TapDistance)
+                Tap(p);
         }
 
         /// <summary>
