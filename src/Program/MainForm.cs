@@ -42,7 +42,11 @@ namespace Program
         [STAThread]
         static void Main()
         {
-            Application.Run( new MainForm() );
+            MainForm form = new MainForm();
+            form.StartPosition = FormStartPosition.Manual;
+            form.Location = Screen.PrimaryScreen.WorkingArea.Location;
+            form.ClientSize = Screen.PrimaryScreen.WorkingArea.Size;
+            Application.Run( form );
         }
 
         protected override void Dispose( bool disposing )
