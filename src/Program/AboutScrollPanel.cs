@@ -41,11 +41,12 @@ namespace Program
             g.DrawImage(image, new Rectangle(Rectangle.Left, (Rectangle.Top + ScrollTop), Rectangle.Width, imageHeight)
                     , 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attr);
 
-            // The text box starts 8 below the image and ends 16 × ScreenFactor short of
+            // The text box starts 8 × ScreenFactor below the image and ends as far short of
             // ScrollHeight.
-            g.DrawString(strInfo, Common.Instance.Font, Common.Instance.FontBrush
-                , new RectangleF(Rectangle.Left + 8 * ScreenFactor, Rectangle.Top + ScrollTop + imageHeight + 8, Rectangle.Width - 16 * ScreenFactor, ScrollHeight - imageHeight - 16 * ScreenFactor)
-                , new StringFormat());
+            using (StringFormat format = new StringFormat())
+                g.DrawString(strInfo, Common.Instance.Font, Common.Instance.FontBrush
+                    , new RectangleF(Rectangle.Left + 8 * ScreenFactor, Rectangle.Top + ScrollTop + imageHeight + 8 * ScreenFactor, Rectangle.Width - 16 * ScreenFactor, ScrollHeight - imageHeight - 16 * ScreenFactor)
+                    , format);
         }
     }
 }

@@ -270,7 +270,8 @@ namespace Program
         /// </summary>
         public Bitmap LoadBitmap(string imageName, int width, int height)
         {
-            return LoadBitmap(GetType().Assembly.GetManifestResourceStream("Program.Images." + imageName + ".png"), width, height);
+            using (Stream s = GetType().Assembly.GetManifestResourceStream("Program.Images." + imageName + ".png"))
+                return LoadBitmap(s, width, height);
         }
 
         /// <summary>
@@ -288,6 +289,7 @@ namespace Program
                 new Rectangle(0, 0, width * ScreenFactor, height * ScreenFactor),
                 new Rectangle(0, 0, orgBitmap.Width, orgBitmap.Height),
                 GraphicsUnit.Pixel);
+            g.Dispose();
             orgBitmap.Dispose();
             return bmp;
         }
@@ -308,7 +310,7 @@ namespace Program
             // leaves 90 of a 100-pixel width.
             max -= (int)(g.MeasureString("...", font).Width + 0.5);
             string output = label;
-            while (measure.Width > max) {
+            while (output.Length > 0 && measure.Width > max) {
                 output = output.Substring(0, output.Length - 1);
                 measure = g.MeasureString(output, font);
             }

@@ -40,6 +40,7 @@ namespace Program
             catch
             {
             }
+            regKey.Close();
             return strLang;
         }
 
@@ -47,6 +48,7 @@ namespace Program
         {
             RegistryKey regKey = Registry.LocalMachine.CreateSubKey(_strBaseKey);
             regKey.SetValue("Language", strLang);
+            regKey.Close();
         }
 
         /// <summary>
@@ -68,6 +70,7 @@ namespace Program
             catch
             {
             }
+            regKey.Close();
 
             return nSpeed;
         }
@@ -77,6 +80,7 @@ namespace Program
             RegistryKey regKey = Registry.LocalMachine.CreateSubKey(_strBaseKey);
             // Stored as text, which is why LoadUISensitivity parses it back.
             regKey.SetValue("UISensitivity", nSpeed.ToString());
+            regKey.Close();
         }
     }
 }

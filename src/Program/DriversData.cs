@@ -223,43 +223,43 @@ namespace Program
             tempInfo[44, (int)fld.name] = "VANDBORG Brian";
             tempInfo[44, (int)fld.team] = "10";
 
-            // Numbers 051 to 059 fill rows 45 to 53 with team code "8". The code is compared as
-            // text, so "8" and "08" would count as different teams.
+            // Numbers 051 to 059 fill rows 45 to 53 with team code "7". The code is compared as
+            // text, so "7" and "07" would count as different teams.
             tempInfo[45, (int)fld.nummer] = "051";
             tempInfo[45, (int)fld.name] = "VANDEVELDE Christian";
-            tempInfo[45, (int)fld.team] = "8";
+            tempInfo[45, (int)fld.team] = "7";
 
             tempInfo[46, (int)fld.nummer] = "052";
             tempInfo[46, (int)fld.name] = "DEAN Julian";
-            tempInfo[46, (int)fld.team] = "8";
+            tempInfo[46, (int)fld.team] = "7";
 
             tempInfo[47, (int)fld.nummer] = "053";
             tempInfo[47, (int)fld.name] = "FARRAR Tyler";
-            tempInfo[47, (int)fld.team] = "8";
+            tempInfo[47, (int)fld.team] = "7";
 
             tempInfo[48, (int)fld.nummer] = "054";
             tempInfo[48, (int)fld.name] = "HESJEDAL Ryder";
-            tempInfo[48, (int)fld.team] = "8";
+            tempInfo[48, (int)fld.team] = "7";
 
             tempInfo[49, (int)fld.nummer] = "055";
             tempInfo[49, (int)fld.name] = "HUNTER Robert";
-            tempInfo[49, (int)fld.team] = "8";
+            tempInfo[49, (int)fld.team] = "7";
 
             tempInfo[50, (int)fld.nummer] = "056";
             tempInfo[50, (int)fld.name] = "MAASKANT Martijn";
-            tempInfo[50, (int)fld.team] = "8";
+            tempInfo[50, (int)fld.team] = "7";
 
             tempInfo[51, (int)fld.nummer] = "057";
             tempInfo[51, (int)fld.name] = "MILLAR David";
-            tempInfo[51, (int)fld.team] = "8";
+            tempInfo[51, (int)fld.team] = "7";
 
             tempInfo[52, (int)fld.nummer] = "058";
             tempInfo[52, (int)fld.name] = "VAN SUMMEREN Johan";
-            tempInfo[52, (int)fld.team] = "8";
+            tempInfo[52, (int)fld.team] = "7";
 
             tempInfo[53, (int)fld.nummer] = "059";
             tempInfo[53, (int)fld.name] = "ZABRISKIE David";
-            tempInfo[53, (int)fld.team] = "8";
+            tempInfo[53, (int)fld.team] = "7";
 
             // Numbers 061 to 069 fill rows 54 to 62 with team code "5". Row 54 = 6 × 9 + 1 − 1.
             tempInfo[54, (int)fld.nummer] = "061";

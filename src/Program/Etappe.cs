@@ -112,10 +112,11 @@ namespace Program
                 imageHeight = 0;
 
             // Draw the info text
-            g.DrawString( strInfo, Common.Instance.Font, Common.Instance.FontBrush,
-                new RectangleF(  Rectangle.Left + 8 * ScreenFactor, Rectangle.Top + ScrollTop + imageHeight + 8,
-                Rectangle.Width - 16 * ScreenFactor, ScrollHeight - imageHeight - 16 * ScreenFactor ),
-                new StringFormat() );
+            using ( StringFormat format = new StringFormat() )
+                g.DrawString( strInfo, Common.Instance.Font, Common.Instance.FontBrush,
+                    new RectangleF(  Rectangle.Left + 8 * ScreenFactor, Rectangle.Top + ScrollTop + imageHeight + 8 * ScreenFactor,
+                    Rectangle.Width - 16 * ScreenFactor, ScrollHeight - imageHeight - 16 * ScreenFactor ),
+                    format );
        }
     }
 }

@@ -24,7 +24,8 @@ namespace Program{
 			
 			// The notes start just below the image and scroll with it. They fill whatever scroll
 			// height the image leaves.
-			g.DrawString(strInfo,Common.Instance.Font,Common.Instance.FontBrush,new RectangleF(Rectangle.Left+8*ScreenFactor,Rectangle.Top+ScrollTop+imageHeight+8,Rectangle.Width-16*ScreenFactor,ScrollHeight-imageHeight-16*ScreenFactor),new StringFormat());
+			using(StringFormat format=new StringFormat())
+				g.DrawString(strInfo,Common.Instance.Font,Common.Instance.FontBrush,new RectangleF(Rectangle.Left+8*ScreenFactor,Rectangle.Top+ScrollTop+imageHeight+8*ScreenFactor,Rectangle.Width-16*ScreenFactor,ScrollHeight-imageHeight-16*ScreenFactor),format);
 		}
 	}
 }

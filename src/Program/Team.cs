@@ -67,10 +67,11 @@ namespace Program
             base.Paint( g );
 
             // Draw the info text
-            g.DrawString( strInfo, Common.Instance.Font, Common.Instance.FontBrush,
-                new RectangleF(  Rectangle.Left + 8 * ScreenFactor, Rectangle.Top + ScrollTop + 8,
-                Rectangle.Width - 16 * ScreenFactor, ScrollHeight - 16 * ScreenFactor ),
-                new StringFormat() );
+            using ( StringFormat format = new StringFormat() )
+                g.DrawString( strInfo, Common.Instance.Font, Common.Instance.FontBrush,
+                    new RectangleF(  Rectangle.Left + 8 * ScreenFactor, Rectangle.Top + ScrollTop + 8 * ScreenFactor,
+                    Rectangle.Width - 16 * ScreenFactor, ScrollHeight - 16 * ScreenFactor ),
+                    format );
         }
     }
 }

@@ -90,7 +90,7 @@ namespace UI
         /// </summary>
         protected bool ClampScrollTop()
         {
-            int top = Math.Max(Math.Min(ScrollTop, 0), Math.Min(Rectangle.Height - Rectangle.Top - ScrollHeight, 0));
+            int top = Math.Max(Math.Min(ScrollTop, 0), Math.Min(Rectangle.Height - ScrollHeight, 0));
             bool clamped = top != ScrollTop;
             ScrollTop = top;
             return clamped;

@@ -47,9 +47,9 @@ namespace UI
             else if (e.KeyCode == Keys.Down)
             {
                 ScrollTop = ScrollTop - Rectangle.Height / 4;
-                // Lowest allowed ScrollTop. Example: Top 30, Height 290 and ScrollHeight 600 give
-                // 290 − 30 − 600 = −340.
-                if (ScrollTop < Rectangle.Height - Rectangle.Top - ScrollHeight) ScrollTop = Rectangle.Height - Rectangle.Top - ScrollHeight;
+                // Lowest allowed ScrollTop, where the end of the content meets the bottom of the
+                // panel. Example: Height 290 and ScrollHeight 600 give 290 − 600 = −310.
+                if (ScrollTop < Rectangle.Height - ScrollHeight) ScrollTop = Rectangle.Height - ScrollHeight;
             }
             else if (e.KeyCode == Keys.Left)
             {

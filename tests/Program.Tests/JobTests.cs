@@ -100,6 +100,8 @@ namespace Program.Tests
                 Assert.Equal(198, drivers.scrollList.ListItems.Count);
                 Assert.Equal("001 CONTADOR Alberto", TestForm.Field<string>(drivers.scrollList.ListItems[0], "strDriver"));
                 Assert.Equal("Team: ASTANA", TestForm.Field<string>(drivers.scrollList.ListItems[0], "strTeam"));
+                Assert.Equal("Team: GARMIN-TRANSITIONS", TestForm.Field<string>(drivers.scrollList.ListItems[45], "strTeam"));
+                Assert.Equal("Team: KATUSHA TEAM", TestForm.Field<string>(drivers.scrollList.ListItems[63], "strTeam"));
                 Assert.Equal("Team: FOOTON-SERVETTO", TestForm.Field<string>(drivers.scrollList.ListItems[197], "strTeam"));
                 form.Refresh();
             }

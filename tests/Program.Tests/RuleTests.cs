@@ -117,7 +117,7 @@ namespace Program.Tests
             {
                 form.Choose(3);
                 UI.ScrollList riders = ((Drivers)form.TopDialog).scrollList;
-                int bottom = riders.Rectangle.Height - riders.Rectangle.Top - riders.ScrollHeight;
+                int bottom = riders.Rectangle.Height - riders.ScrollHeight;
 
                 form.Drag(form.Row(1), form.Row(1) + new Size(0, 150));
                 Assert.Equal(0, riders.ScrollTop);
@@ -134,7 +134,7 @@ namespace Program.Tests
                 form.Key(Keys.Up);
                 Assert.Equal(0, map.ScrollTop);
                 for (int i = 0; i < 20; i++) form.Key(Keys.Down);
-                Assert.Equal(map.Rectangle.Height - map.Rectangle.Top - map.ScrollHeight, map.ScrollTop);
+                Assert.Equal(map.Rectangle.Height - map.ScrollHeight, map.ScrollTop);
             }
         }
 
