@@ -19,7 +19,7 @@ namespace Program
             this.Text = Common.Instance.Language.getString( "strDrivers" );
             // The count must match the rows in DriversData.info, since each item indexes its row
             // directly.
-            for( int i = 0; i < 198; i++ )
+            for( int i = 0; i < DriversData.cNR_OF_DRIVERS; i++ )
                 scrollList.ListItems.Add( new DriversListDialogListItem( i ) );
             // The total scroll height is one row height per item.
             scrollList.ScrollHeight = scrollList.ListItemHeight * scrollList.ListItems.Count;

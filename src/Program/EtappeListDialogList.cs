@@ -7,7 +7,7 @@ namespace Program{
 			Text=Common.Instance.Language.getString("strEtappes")+" Le Tour 2010";
 
 			// Rows run 1 to 23. Items subtract one, so info needs 23 rows.
-			for(int i=1;i<=23;i++){
+			for(int i=1;i<=EtappeData.cNR_OF_ETAPPES;i++){
 				scrollList.ListItems.Add(new EtappeListDialogListItem(i));
 			}
 			// The scroll height must cover every row, or the last rows cannot be reached.
