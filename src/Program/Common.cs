@@ -42,7 +42,7 @@ namespace Program
         private int _UIStyle;
         private int _UISensitivity;
         private Color _backgroundColor;
-        private EtappeData _GPData;
+        private EtappeData _EtappeData;
         private TeamData _TeamData;
         private DriversData _DriversData;
 
@@ -236,8 +236,8 @@ namespace Program
         
         public EtappeData EtappeData
         {
-            get { return _GPData; }
-            set { _GPData = value; }
+            get { return _EtappeData; }
+            set { _EtappeData = value; }
         }
         public TeamData TeamData
         {
