@@ -9,7 +9,7 @@ namespace UI
             : base()
         {
             ScreenFactor = Program.Common.Instance.ScreenFactor;
-            Rectangle = new Rectangle(0, Program.Common.Instance.headerHeight, Program.Common.Instance.ClientRectangle.Width, Program.Common.Instance.ClientRectangle.Height - Program.Common.Instance.headerHeight); ;
+            Rectangle = new Rectangle(0, Program.Common.Instance.headerHeight, Program.Common.Instance.ClientRectangle.Width, Program.Common.Instance.ClientRectangle.Height - Program.Common.Instance.headerHeight);
             // ScrollHeight is the total content height. ScrollTop is 0 at the top and goes
             // negative as content moves up.
             ScrollHeight = 600 * ScreenFactor;
